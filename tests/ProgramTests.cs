@@ -125,5 +125,34 @@ namespace ADRF6516_Beta_Ver1.Tests
             Assert.Equal(new[] { "22 dB", "6 dB", "6 dB", "31 MHz" }, OnForm(() => { }));
         }
 
+        [Fact]
+        public void WithNoBoardTheStartSaysSoAndEnds()
+        {
+            // A domain of its own, so that this start has its own Program and Form1.
+            Environment.SetEnvironmentVariable("CYUSB_STUB_NO_BOARD", "1");
+            AppDomain domain = AppDomain.CreateDomain("no board", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domain.DoCallBack(CloseTheMessage);
+                domain.ExecuteAssembly(typeof(Form1).Assembly.Location);
+                Assert.Equal(true, domain.GetData("message shown"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("CYUSB_STUB_NO_BOARD", null);
+                AppDomain.Unload(domain);
+            }
+        }
+
+        // Runs in the no-board domain: closes the message box once it opens.
+        private static void CloseTheMessage()
+        {
+            new Thread(() =>
+            {
+                Form message = RunningProgram.WaitForForm(f => true);
+                AppDomain.CurrentDomain.SetData("message shown", true);
+                message.Invoke((Action)message.Close);
+            }) { IsBackground = true }.Start();
+        }
     }
 }

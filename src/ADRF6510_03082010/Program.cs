@@ -41,8 +41,6 @@ namespace ADRF6510_03082010
 
             
             myusbdevicelist = new CyUSB.USBDeviceList(CyUSB.CyConst.DEVICES_CYUSB);
-            // Runs before the device-count check and sends the identity block with request 0xDE.
-            initial_configure();
 
             if (myusbdevicelist.Count == 0)
             {
@@ -52,6 +50,9 @@ namespace ADRF6510_03082010
 
             else
             {
+                // Runs once a board is listed and sends the identity block with request 0xDE.
+                initial_configure();
+
                 // Device lookup by vendor and product ID. The "as" cast yields null if the match
                 // is not an FX2 device.
                 mydevice = myusbdevicelist[0x456,0x7050] as CyUSB.CyFX2Device;
