@@ -125,11 +125,13 @@ namespace ADRF6516_Beta_Ver1.Tests
             Assert.Equal(new[] { "22 dB", "6 dB", "6 dB", "31 MHz" }, OnForm(() => { }));
         }
 
-        [Fact]
-        public void WithNoBoardTheStartSaysSoAndEnds()
+        [Theory]
+        [InlineData("CYUSB_STUB_NO_BOARD", "1")]
+        [InlineData("CYUSB_STUB_PRODUCT_ID", "7051")]
+        public void WithNoBoardOrAnotherDeviceTheStartSaysSoAndEnds(string setting, string value)
         {
             // A domain of its own, so that this start has its own Program and Form1.
-            Environment.SetEnvironmentVariable("CYUSB_STUB_NO_BOARD", "1");
+            Environment.SetEnvironmentVariable(setting, value);
             AppDomain domain = AppDomain.CreateDomain("no board", null, AppDomain.CurrentDomain.SetupInformation);
             try
             {
@@ -139,12 +141,12 @@ namespace ADRF6516_Beta_Ver1.Tests
             }
             finally
             {
-                Environment.SetEnvironmentVariable("CYUSB_STUB_NO_BOARD", null);
+                Environment.SetEnvironmentVariable(setting, null);
                 AppDomain.Unload(domain);
             }
         }
 
-        // Runs in the no-board domain: closes the message box once it opens.
+        // Runs in the other start's domain: closes the message box once it opens.
         private static void CloseTheMessage()
         {
             new Thread(() =>

@@ -53,9 +53,14 @@ namespace ADRF6510_03082010
                 // Runs once a board is listed and sends the identity block with request 0xDE.
                 initial_configure();
 
-                // Device lookup by vendor and product ID. The "as" cast yields null if the match
-                // is not an FX2 device.
+                // Device lookup by vendor and product ID. The "as" cast yields null if nothing
+                // matches or the match is not an FX2 device, and then the board is not found.
                 mydevice = myusbdevicelist[0x456,0x7050] as CyUSB.CyFX2Device;
+                if (mydevice == null)
+                {
+                    MessageBox.Show("RALDAREN ADRF6516 Evaluation Board not found");
+                    return;
+                }
                 // The controller CPU is held in reset while firmware goes into its RAM, then
                 // released so the new firmware runs.
                 mydevice.Reset(1);
@@ -332,12 +337,13 @@ namespace ADRF6510_03082010
         
         /// <summary>
         /// Loads firmware into the first listed device, sends a 25-byte identity block and reads it
-        /// back into buf.
+        /// back into buf. Does nothing if that device is not an FX2 device.
         /// </summary>
         private static void initial_configure()
         {
             bool xferdatasuccess = false;
             mydevice = myusbdevicelist[0] as CyUSB.CyFX2Device;
+            if (mydevice == null) return;
             loaded = mydevice.LoadExternalRam("ADRF6702_6p0p0.hex");
 
             /////////////////////////////Opcode of write = xC0
