@@ -30,7 +30,7 @@ namespace ADRF6510_03082010
 
             // On form load, default settings are written and then read back, so the text boxes
             // start out filled in.
-            mainform.Load += new System.EventHandler(mainform_Activated);
+            mainform.Load += new System.EventHandler(mainform_Load);
             mainform.write_button.Click += new System.EventHandler(write_button_Click);
             mainform.read_button.Click += new System.EventHandler(read_button_Click);
             mainform.vScrollBar1.Scroll += new System.Windows.Forms.ScrollEventHandler(vScrollBar1_Scroll);
@@ -82,7 +82,7 @@ namespace ADRF6510_03082010
             }
         }
 
-        static void mainform_Activated(object sender, EventArgs e)
+        static void mainform_Load(object sender, EventArgs e)
         {
             
 
