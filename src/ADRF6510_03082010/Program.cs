@@ -291,7 +291,7 @@ namespace ADRF6510_03082010
             int a = Hold;
             int b = Fullscale;
             int c = Invert;
-            int d = Vattn + -1;
+            int d = Vattn - 1;
 
             if (d > 31)
 
