@@ -228,23 +228,20 @@ namespace ADRF6510_03082010
 
             ///////////////////////////////write----with increment////////////////////////////
             mydevice.ControlEndPt.Direction = CyUSB.CyConst.DIR_TO_DEVICE;
-            int a = Hold;
-            int b = Fullscale;
-            int c = Invert;
-            int d = Vattn + 1;
+            int Corner_value = Vattn + 1;
 
             // The readback corner field holds 5 bits, so 31 is the largest value this screen can
             // show.
-            if (d > 31)
+            if (Corner_value > 31)
 
             {
-                d = 31;
+                Corner_value = 31;
 
                 MessageBox.Show("Filter cannot go past 31 MHz.  Filter Corner automatically set to 31 MHz.");
             }
-            // The weights follow this handler's own order: c (invert) times 2, b (fullscale) times
-            // 4, a (hold) times 8, d times 16. With Vattn 10, d is 11 and adds 176.
-            mydevice.ControlEndPt.Value = (ushort)(1 + (2 * c) + (4 * b) + (8 * a) + (16 * d));
+            // The weights follow this handler's own order: Invert times 2, Fullscale times 4, Hold
+            // times 8, Corner_value times 16. With Vattn 10, Corner_value is 11 and adds 176.
+            mydevice.ControlEndPt.Value = (ushort)(1 + (2 * Invert) + (4 * Fullscale) + (8 * Hold) + (16 * Corner_value));
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
 
             /////////////////////////////////////displaying the SDO value////////////
@@ -288,25 +285,23 @@ namespace ADRF6510_03082010
             ///////////////////////////////write----with decrement////////////////////////////
 
             mydevice.ControlEndPt.Direction = CyUSB.CyConst.DIR_TO_DEVICE;
-            int a = Hold;
-            int b = Fullscale;
-            int c = Invert;
-            int d = Vattn - 1;
+            int Corner_value = Vattn - 1;
 
-            if (d > 31)
+            if (Corner_value > 31)
 
             {
-                d = 31;
+                Corner_value = 31;
 
                 MessageBox.Show("Filter cannot go past 31 MHz.  Filter Corner automatically set to 31 MHz.");
             }
-            // Stepping down from 0 would give -1, so d is held at 0.
-            if (d < 0)
+            // Stepping down from 0 would give -1, so Corner_value is held at 0.
+            if (Corner_value < 0)
             {
-                d = 0;
+                Corner_value = 0;
             }
-            // Same packing as the increment handler, with d lowered by one instead of raised.
-            mydevice.ControlEndPt.Value = (ushort)(1 + (2 * c) + (4 * b) + (8 * a) + (16 * d));
+            // Same packing as the increment handler, with Corner_value lowered by one instead of
+            // raised.
+            mydevice.ControlEndPt.Value = (ushort)(1 + (2 * Invert) + (4 * Fullscale) + (8 * Hold) + (16 * Corner_value));
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
             /////////////////////////////////////displaying the SDO value////////////
            
